@@ -18,7 +18,7 @@ public class AutoplayMediator : VELREVEL.Strange.BIMediator<AutoplayView>
 	[Inject] public GameplayOverSignal gameOver { get; set; }
 	[Inject] public OnMapChangedSignal mapChange { get; set; }
 	[Inject] public AnimationSequencer sequencer { get; set; }
-	[Inject] public LoadStandardGameplaySignal loadGameplay { get; set; }
+	[Inject] public LoadGameplaySignal loadGameplay { get; set; }
 	
 	// Methods.
 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Scripted first game. Each NextMove runs the next spawn step in the order enqueued below.
 /// </summary>
-public class FistGameTutorial<T> : TutorialModel
+public class FistGameTutorial<T> : TutorialModel where T : TileGenerator
 {
 	// Properties.
 

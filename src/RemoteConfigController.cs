@@ -1,6 +1,6 @@
 using BI;
 using BI.Backend;
-using BI.Scenes;
+using VELREVEL.Scenes;
 using UnityEngine;
 
 public class RemoteConfigController : MonoBehaviour

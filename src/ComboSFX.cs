@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ComboSFX : MonoBehaviour
+{
+	// Methods.
+
+	public void PlayComboReady()
+	{
+		GetComponent<AudioSource>().Play();
+	}
+}

@@ -1,0 +1,6 @@
+public class CurrencyView : ButtonView
+{
+	// Properties.
+
+	public ValueField valueField;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ShowLeaderboardsButtonMediator : ButtonMediator<ShowLeaderboardsButtonView>
+{
+	protected override void OnClick()
+	{
+		Social.ShowLeaderboardUI();
+	}
+}
