@@ -28,8 +28,11 @@ public class SpeedScale : MonoBehaviour
 
 	private void Update()
 	{
-		// Velocity in units per second since the last frame.
-		mTransform.localScale = GetScale((mTransform.position - lastPosition) / Time.deltaTime);
+		// Velocity in units per second since the last frame; a paused frame keeps the scale.
+		if (Time.deltaTime > 0)
+		{
+			mTransform.localScale = GetScale((mTransform.position - lastPosition) / Time.deltaTime);
+		}
 		lastPosition = mTransform.position;
 	}
 

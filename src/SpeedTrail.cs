@@ -37,8 +37,12 @@ public class SpeedTrail : MonoBehaviour
 	private void Update()
 	{
 		Vector3 delta = GetPosition() - lastPosition;
-		// Target width is strength times speed per second, and the height stays at base.
-		targetSize = new Vector2(strength * (delta / Time.deltaTime).magnitude, baseSize.y);
+		// Target width is strength times speed per second, and the height stays at base; a
+		// paused frame keeps the last target.
+		if (Time.deltaTime > 0)
+		{
+			targetSize = new Vector2(strength * (delta / Time.deltaTime).magnitude, baseSize.y);
+		}
 
 		// Only moves over 0.1 units in a frame turn the trail, so it keeps its last direction
 		// while slowing.

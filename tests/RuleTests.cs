@@ -75,5 +75,9 @@ public class RuleTests : Game
 		Assert.Equal((new Vector3(0, 2, 0), -90, true), (moving.transform.localScale, Mathf.RoundToInt(moving.transform.rotation.eulerAngles.z), sprite.enabled));
 		Play(0.01f);
 		Assert.False(sprite.enabled);
+		Time.deltaTime = 0;
+		Engine.Frame();
+		Time.deltaTime = 1f / 60;
+		Assert.Equal((Vector3.one, 0f), (moving.transform.localScale, sprite.size.x));
 	}
 }
