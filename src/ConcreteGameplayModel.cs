@@ -20,7 +20,7 @@ public class ConcreteGameplayModel<T> : GameplayModel where T : TileGenerator
 	// A first game runs the tutorial, its first step at once. Later games start with two tiles.
 	public void NewGame(bool tutorialCompleted)
 	{
-		tutorial = new FistGameTutorial<T>(this);
+		tutorial = new FirstGameTutorial<T>(this);
 		tutorial.isActive = !tutorialCompleted;
 		if (tutorial.isActive)
 		{

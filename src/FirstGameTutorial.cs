@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Scripted first game. Each NextMove runs the next spawn step in the order enqueued below.
 /// </summary>
-public class FistGameTutorial<T> : TutorialModel where T : TileGenerator
+public class FirstGameTutorial<T> : TutorialModel where T : TileGenerator
 {
 	// Properties.
 
@@ -12,7 +12,7 @@ public class FistGameTutorial<T> : TutorialModel where T : TileGenerator
 
 	// Methods.
 
-	public FistGameTutorial(ConcreteGameplayModel<T> gameplayModel) : base (gameplayModel)
+	public FirstGameTutorial(ConcreteGameplayModel<T> gameplayModel) : base (gameplayModel)
 	{
 		// Order matters. Steps are dequeued in this order and each reports its own index, 0 to 4,
 		// to TutorialMoveCompleted.
