@@ -75,7 +75,7 @@ public class TileModel
 	{
 		value++;
 
-		// Wining tile behavior.
+		// Winning tile behavior.
 		if (value > winningValue) // Met target value.
 		{
 			value = 0;

@@ -15,14 +15,14 @@ public abstract class TutorialModel
 
 	public bool isActive;
 	public bool actionHappened;
-	protected GameplayModel sw;
+	protected GameplayModel gameplay;
 	protected Queue<TutorialMove> moveQueue;
 
 	// Methods.
 
 	protected TutorialModel(GameplayModel gameplayModel)
 	{
-		this.sw = gameplayModel;
+		this.gameplay = gameplayModel;
 		this.moveQueue = new Queue<TutorialMove>();
 		// Starts active with actionHappened set so the first NextMove runs immediately.
 		this.isActive = true;
@@ -41,7 +41,7 @@ public abstract class TutorialModel
 	/// </summary>
 	protected List<Point2D> GetMapCorners()
 	{
-		return new List<Point2D>() { new Point2D(0, 0), new Point2D(0, sw.mapModel.size.y - 1),
-			new Point2D(sw.mapModel.size.x - 1, 0), new Point2D(sw.mapModel.size.x - 1, sw.mapModel.size.y -1)};
+		return new List<Point2D>() { new Point2D(0, 0), new Point2D(0, gameplay.mapModel.size.y - 1),
+			new Point2D(gameplay.mapModel.size.x - 1, 0), new Point2D(gameplay.mapModel.size.x - 1, gameplay.mapModel.size.y -1)};
 	}
 }
